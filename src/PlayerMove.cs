@@ -13,6 +13,7 @@ public class PlayerMove : MonoBehaviour
     {
         // Records only the first frame's delta; Update uses the current one.
         DeltaTime = Time.deltaTime;
+        PlayerRotate = transform;
     }
 
     // Update is called once per frame
