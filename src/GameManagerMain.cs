@@ -25,6 +25,7 @@ public class GameManagerMain : MonoBehaviour
         else
         {
             StaticValue.fTime = 0;
+            CallScene.CallGameOver();
         }
     }
 }
