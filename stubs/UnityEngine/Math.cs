@@ -23,7 +23,7 @@ public struct Quaternion
 {
     internal N.Quaternion q;
     internal Quaternion(N.Quaternion q) { this.q = q; }
-    public static Quaternion identity => new Quaternion(N.Quaternion.Identity);
+    internal static Quaternion identity => new Quaternion(N.Quaternion.Identity);
 
     public static Quaternion Slerp(Quaternion a, Quaternion b, float t) => new Quaternion(N.Quaternion.Slerp(a.q, b.q, t));
 
