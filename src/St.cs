@@ -20,10 +20,10 @@ public class St : MonoBehaviour
     {
 
         //Mを押すとオブジェクトが落ちるコード
-        if (Input.GetKeyDown(KeyCode.M))
+        if (Input.GetKeyDown(KeyCode.M) && count >= 0)
         {
             // M detaches the element at count and moves count down, so each press releases the
-            // next one toward the front.
+            // next one toward the front, until none is left.
             GameObject action = Intelli[count];
             action.transform.parent = null;
             count -= 1;
