@@ -19,7 +19,7 @@ public class Counter : MonoBehaviour
     }
     void OnTriggerEnter(Collider other)
     {
-        if (other.tag == "Knowledge")
+        if (other.tag == Constants.TAG_KNOWLEDGE)
         {
             StaticValue.iScore++;
             Debug.Log(StaticValue.iScore);
@@ -28,7 +28,7 @@ public class Counter : MonoBehaviour
     }
     void OnTriggerExit(Collider other)
     {
-        if (other.tag == "Knowledge")
+        if (other.tag == Constants.TAG_KNOWLEDGE)
         {
             // Leaving undoes the point from entry, so an object that passes straight through adds
             // nothing.

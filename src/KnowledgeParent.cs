@@ -7,7 +7,7 @@ public class KnowledgeParent : MonoBehaviour
 {
     void OnCollisionEnter(Collision collision)
     {
-        if (collision.gameObject.tag=="Knowledge")
+        if (collision.gameObject.tag==Constants.TAG_KNOWLEDGE)
         {
             collision.gameObject.transform.parent = gameObject.transform;
             Debug.Log("aaa");
