@@ -24,7 +24,7 @@ public class LeanPlayer : MonoBehaviour
     void PlayerMove(float Hor)
     {
         // Full input gives an angular acceleration of pi times 10, about 31.4, ignoring mass.
-        rig.AddTorque(Hor * Vector3.up * 3.1415926535f * MULTIPLIED_NUM, ForceMode.Acceleration);
+        rig.AddTorque(Hor * Vector3.up * Mathf.PI * MULTIPLIED_NUM, ForceMode.Acceleration);
     }
 
 }

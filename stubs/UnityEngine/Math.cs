@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: the vector, rotation and colour types that the game's scripts use.
+// Stand-in for the Unity engine: the vector, rotation, math and colour types that the game's scripts use.
 // Rotation math is handed on to System.Numerics.
 using N = System.Numerics;
 
@@ -45,6 +45,11 @@ public struct Quaternion
 
     const float Rad = System.MathF.PI / 180;
     static float Deg(float r) => (r / Rad + 360) % 360;
+}
+
+public static class Mathf
+{
+    public const float PI = System.MathF.PI;
 }
 
 public struct Color
