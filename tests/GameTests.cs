@@ -7,10 +7,10 @@ using Xunit;
 
 namespace Tests;
 
-// One test a job of ../shared/JOBS.md, through the scripts on the stand-in engine's frame step.
-public class JobTests
+// Tests of the game's scripts, run through the stand-in engine's frame step.
+public class GameTests
 {
-    public JobTests()
+    public GameTests()
     {
         Engine.LoadScene("MainLearn");
         Engine.axes.Clear();
